@@ -1,5 +1,4 @@
 using System.Data.SQLite;
-using DbSearch.Models;
 
 namespace DbSearch.Database
 {

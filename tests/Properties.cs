@@ -1,0 +1,2 @@
+// DbManager shares one static connection and Program.IsAuthorised is static: the tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
