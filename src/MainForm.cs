@@ -6,18 +6,20 @@ namespace DbSearch
     using DbSearch.Database;
 
     /// <summary>
-    /// Main window: lists the chosen classifier in the grid.
+    /// Main window: lists and searches the chosen classifier in the grid, and keeps the user code.
     /// </summary>
     public partial class MainForm : Form
     {
         #region Constructor
 
         /// <summary>
-        /// Sets the column headers and lists UKTZED.
+        /// Sets the column headers, shows the stored user code and lists UKTZED.
         /// </summary>
         public MainForm()
         {
             InitializeComponent();
+
+            textBoxUserCode.Text = DbManager.GetUserCode();
 
             ModelTable_uktzed_fixed.Header_code = "Code";
             ModelTable_uktzed_fixed.Header_product_name = "Product name";
@@ -116,6 +118,62 @@ namespace DbSearch
         private void comboBoxClassifier_SelectedIndexChanged(object sender, EventArgs e)
         {
             ListClassifier();
+        }
+
+        private void buttonSearch_Click(object sender, EventArgs e)
+        {
+            DataSet ds = null;
+
+            switch (comboBoxClassifier.SelectedIndex)
+            {
+                case 0:
+                    ds = DbManager.Select_uktzed_fixed(textBoxSearch.Text);
+                    break;
+                case 1:
+                    ds = DbManager.Select_dkpp(textBoxSearch.Text);
+                    break;
+                case 2:
+                    ds = DbManager.Select_kved(textBoxSearch.Text);
+                    break;
+                case 3:
+                    ds = DbManager.Select_professions(textBoxSearch.Text);
+                    break;
+            }
+
+            // Select_* returns null while not authorised; the grid then keeps what it shows.
+            if (ds == null)
+            {
+                WriteMessage("Search needs an accepted user code.");
+                return;
+            }
+
+            ShowRows(ds);
+        }
+
+        private void buttonSaveCode_Click(object sender, EventArgs e)
+        {
+            // A stored empty code would send the next save down the INSERT path, which then fails.
+            if (string.IsNullOrWhiteSpace(textBoxUserCode.Text))
+            {
+                WriteMessage("Enter a user code");
+                return;
+            }
+
+            DbManager.SetUserCode(textBoxUserCode.Text);
+            Program.CheckUserCode();
+            ListClassifier();
+            WriteMessage(Program.IsAuthorised
+                ? "The user code was accepted."
+                : "The user code was not accepted: only the first 10 rows of each classifier are shown.");
+        }
+
+        private void buttonDeleteCode_Click(object sender, EventArgs e)
+        {
+            DbManager.DeleteUserCode();
+            Program.IsAuthorised = false;
+            textBoxUserCode.Clear();
+            ListClassifier();
+            WriteMessage("The user code was deleted: only the first 10 rows of each classifier are shown.");
         }
 
         private void dataGridView_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)

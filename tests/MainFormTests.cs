@@ -11,9 +11,23 @@ namespace DbSearch.Tests
     /// </summary>
     public class MainFormTests : IDisposable
     {
+        /// <summary>
+        /// Leaves the database without a user code, as the build makes it.
+        /// </summary>
         public void Dispose()
         {
             Program.IsAuthorised = false;
+            DbManager.DeleteUserCode();
+        }
+
+        /// <summary>
+        /// Makes and shows the main window, so that its buttons can be clicked.
+        /// </summary>
+        private static MainForm Show()
+        {
+            var form = new MainForm();
+            form.Show();
+            return form;
         }
 
         private static T Find<T>(Form form, string name) where T : Control
@@ -26,7 +40,7 @@ namespace DbSearch.Tests
         {
             Program.CheckUserCode();
 
-            using (var form = new MainForm())
+            using (var form = Show())
             {
                 var grid = Find<DataGridView>(form, "dataGridView");
 
@@ -41,7 +55,7 @@ namespace DbSearch.Tests
         {
             Program.IsAuthorised = true;
 
-            using (var form = new MainForm())
+            using (var form = Show())
             {
                 Find<ComboBox>(form, "comboBoxClassifier").SelectedIndex = 1;
                 var grid = Find<DataGridView>(form, "dataGridView");
@@ -50,6 +64,88 @@ namespace DbSearch.Tests
                 Assert.Equal("UKTZED Code", grid.Columns[ModelTable_dkpp.Column_uktzed_code_Name].HeaderText);
                 Assert.Equal("1001 11 00 00,1001 19 00 00", grid.Rows[0].Cells[ModelTable_dkpp.Column_uktzed_code_Name].Value);
                 Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells[2].Value.ToString().Contains("&nbsp;"));
+            }
+        }
+
+        [Fact]
+        public void AuthorisedSearchMatchesCodeNameAndUktzedCode()
+        {
+            Program.IsAuthorised = true;
+
+            using (var form = Show())
+            {
+                var grid = Find<DataGridView>(form, "dataGridView");
+                var classifier = Find<ComboBox>(form, "comboBoxClassifier");
+
+                Find<TextBox>(form, "textBoxSearch").Text = "0101";
+                Find<Button>(form, "buttonSearch").PerformClick();
+                Assert.Equal(5, grid.Rows.Count);
+
+                classifier.SelectedIndex = 2;
+                Find<TextBox>(form, "textBoxSearch").Text = "рису";
+                Find<Button>(form, "buttonSearch").PerformClick();
+                Assert.Equal(2, grid.Rows.Count);
+
+                classifier.SelectedIndex = 1;
+                Find<TextBox>(form, "textBoxSearch").Text = "1008";
+                Find<Button>(form, "buttonSearch").PerformClick();
+                Assert.Equal(new[] { "01.11.42", "01.11.43", "01.11.49" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+                Assert.Equal("UKTZED Code", grid.Columns[ModelTable_dkpp.Column_uktzed_code_Name].HeaderText);
+            }
+        }
+
+        [Fact]
+        public void SearchWhileNotAuthorisedKeepsGridAndSaysSo()
+        {
+            Program.CheckUserCode();
+
+            using (var form = Show())
+            {
+                var grid = Find<DataGridView>(form, "dataGridView");
+                var before = grid.DataSource;
+
+                Find<TextBox>(form, "textBoxSearch").Text = "0101";
+                Find<Button>(form, "buttonSearch").PerformClick();
+
+                Assert.Same(before, grid.DataSource);
+                Assert.Equal(10, grid.Rows.Count);
+                Assert.Contains("Search needs an accepted user code", Find<ViewOnlyRichTextBox>(form, "viewOnlyRichTextBox").Text);
+            }
+        }
+
+        [Fact]
+        public void SaveUpdateAndDeleteUserCode()
+        {
+            using (var form = Show())
+            {
+                var code = Find<TextBox>(form, "textBoxUserCode");
+
+                code.Text = "first";
+                Find<Button>(form, "buttonSaveCode").PerformClick();
+                Assert.Equal("first", DbManager.GetUserCode());
+                Assert.False(Program.IsAuthorised);
+                Assert.Contains("not accepted", Find<ViewOnlyRichTextBox>(form, "viewOnlyRichTextBox").Text);
+
+                code.Text = "second";
+                Find<Button>(form, "buttonSaveCode").PerformClick();
+                Assert.Equal("second", DbManager.GetUserCode());
+
+                Find<Button>(form, "buttonDeleteCode").PerformClick();
+                Assert.Null(DbManager.GetUserCode());
+                Assert.Equal(string.Empty, code.Text);
+            }
+        }
+
+        [Fact]
+        public void SaveWithBlankCodeStoresNothing()
+        {
+            using (var form = Show())
+            {
+                Find<TextBox>(form, "textBoxUserCode").Text = "  ";
+                Find<Button>(form, "buttonSaveCode").PerformClick();
+
+                Assert.Null(DbManager.GetUserCode());
+                Assert.Equal("Enter a user code", Find<ViewOnlyRichTextBox>(form, "viewOnlyRichTextBox").Text);
             }
         }
 
