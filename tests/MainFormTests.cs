@@ -76,19 +76,21 @@ namespace DbSearch.Tests
             {
                 var grid = Find<DataGridView>(form, "dataGridView");
                 var classifier = Find<ComboBox>(form, "comboBoxClassifier");
+                var text = Find<TextBox>(form, "textBoxSearch");
+                var search = Find<Button>(form, "buttonSearch");
 
-                Find<TextBox>(form, "textBoxSearch").Text = "0101";
-                Find<Button>(form, "buttonSearch").PerformClick();
+                text.Text = "0101";
+                search.PerformClick();
                 Assert.Equal(5, grid.Rows.Count);
 
                 classifier.SelectedIndex = 2;
-                Find<TextBox>(form, "textBoxSearch").Text = "рису";
-                Find<Button>(form, "buttonSearch").PerformClick();
+                text.Text = "рису";
+                search.PerformClick();
                 Assert.Equal(2, grid.Rows.Count);
 
                 classifier.SelectedIndex = 1;
-                Find<TextBox>(form, "textBoxSearch").Text = "1008";
-                Find<Button>(form, "buttonSearch").PerformClick();
+                text.Text = "1008";
+                search.PerformClick();
                 Assert.Equal(new[] { "01.11.42", "01.11.43", "01.11.49" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
                 Assert.Equal("UKTZED Code", grid.Columns[ModelTable_dkpp.Column_uktzed_code_Name].HeaderText);
             }
