@@ -159,7 +159,12 @@ namespace DbSearch
                 return;
             }
 
-            DbManager.SetUserCode(textBoxUserCode.Text);
+            if (!DbManager.SetUserCode(textBoxUserCode.Text))
+            {
+                WriteMessage("The user code could not be saved.");
+                return;
+            }
+
             Program.CheckUserCode();
             ListClassifier();
             WriteMessage(Program.IsAuthorised

@@ -1,6 +1,7 @@
 namespace DbSearch.Tests
 {
     using System;
+    using System.Data.SQLite;
     using System.Linq;
     using System.Windows.Forms;
     using DbSearch.Database;
@@ -131,6 +132,7 @@ namespace DbSearch.Tests
                 code.Text = "second";
                 Find<Button>(form, "buttonSaveCode").PerformClick();
                 Assert.Equal("second", DbManager.GetUserCode());
+                Assert.Equal(SQLiteConnection.OpenCount, SQLiteConnection.CloseCount);
 
                 Find<Button>(form, "buttonDeleteCode").PerformClick();
                 Assert.Null(DbManager.GetUserCode());

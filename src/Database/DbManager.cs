@@ -659,8 +659,9 @@ namespace DbSearch.Database
                 connection = GetConnection();
                 connection.Open();
             }
-            catch (SQLiteException)
-            {                
+            catch (SQLiteException ex)
+            {
+                Console.WriteLine(ex.Message);
             }
 
             if (connection.State == ConnectionState.Open)
@@ -676,8 +677,9 @@ namespace DbSearch.Database
                     var sqliteDataAdapter = new SQLiteDataAdapter(sqliteCommand);
                     sqliteDataAdapter.Fill(ds, "dkpp");
                 }
-                catch (SQLiteException)
+                catch (SQLiteException ex)
                 {
+                    Console.WriteLine(ex.Message);
                 }
             }
 
@@ -854,8 +856,11 @@ namespace DbSearch.Database
         /// Set User Code.
         /// </summary>
         /// <param name="code">User code.</param>
-        internal static void SetUserCode(string code)
+        /// <returns>Return true when the code was stored.</returns>
+        internal static bool SetUserCode(string code)
         {
+            bool isStored = false;
+
             try
             {
                 connection = GetConnection();
@@ -889,14 +894,17 @@ namespace DbSearch.Database
                     sql = "INSERT INTO user (id, code) VALUES (1, @code);";
                 }
 
+                // Points the shared field back at this method's connection, so the final Close
+                // closes it.
+                connection = sqliteCommand.Connection;
+
                 sqliteCommand.CommandText = sql;
                 sqliteCommand.Parameters.AddWithValue("@code", code ?? string.Empty);
 
                 try
                 {
-                    // A failed write is only logged. The method returns normally, so callers get
-                    // no signal that the code was not saved.
                     sqliteCommand.ExecuteNonQuery();
+                    isStored = true;
                 }
                 catch (SQLiteException ex)
                 {
@@ -905,6 +913,8 @@ namespace DbSearch.Database
             }
 
             connection.Close();
+
+            return isStored;
         }
 
         /// <summary>
